@@ -62,7 +62,7 @@ namespace NewDSN
 
         /// <summary>
         /// Creates the package folder under WorkDir and fills DSN.ini from the template. The name
-        /// is trimmed and must be non-blank; it is joined to the path as given.
+        /// is trimmed and must be a non-blank folder name; it is joined to the path as given.
         /// </summary>
         private void ButtonOK_Click(object sender, EventArgs e)
         {
@@ -73,7 +73,10 @@ namespace NewDSN
             {
                 strDSN = Strings.Trim(TextBoxDSN.Text);
                 strBasePath = myInanceINI.GetINI("WorkDir", "WorkDir", "", strINIFile);
-                if (Directory.Exists(strBasePath) == true)
+                // Only a single folder name is taken, so the package stays inside WorkDir.
+                if (strDSN.Trim('.') == "" || strDSN.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || strDSN.Contains(@"\"))
+                    Interaction.MsgBox("数据包名称无效！", MsgBoxStyle.Exclamation, "警告");
+                else if (Directory.Exists(strBasePath) == true)
                 {
                     // The login is checked again here because the session may have ended while the
                     // dialog stayed open.

@@ -107,8 +107,9 @@ namespace NewDSN.Tests
 
         [Theory]
         [InlineData("   ", "work")]
+        [InlineData(@"图纸\01", "work")]
         [InlineData("数据包", "missing")]
-        public void OkWithABlankNameOrAMissingWorkDirWarnsAndCreatesNothing(string name, string workFolder)
+        public void OkWithABlankOrInvalidNameOrAMissingWorkDirWarnsAndCreatesNothing(string name, string workFolder)
         {
             WriteSettings(Path.Combine(userDir, workFolder));
             FormNewDSN form = Open();
