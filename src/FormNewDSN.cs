@@ -9,14 +9,14 @@ namespace NewDSN
 {
     public partial class FormNewDSN : System.Windows.Forms.Form
     {
-        ClassLinkINI myInanceINI;
+        ClassLinkINI myInstanceINI;
         string strINIFile, strDSNFile;
 
         public FormNewDSN()
         {
             Load += FormNewDSN_Load;
 
-            myInanceINI = new ClassLinkINI();
+            myInstanceINI = new ClassLinkINI();
             // Both paths hang off UGII_USER_DIR. If that variable is unset, they become paths
             // relative to the root of the current drive.
             strINIFile = Environment.GetEnvironmentVariable("UGII_USER_DIR") + @"\config\SIPM_Option.ini";
@@ -36,7 +36,7 @@ namespace NewDSN
             {
                 if (File.Exists(strINIFile) == true)
                 {
-                    strTemp = myInanceINI.GetINI("DSNType", "DSNType", "", strINIFile);
+                    strTemp = myInstanceINI.GetINI("DSNType", "DSNType", "", strINIFile);
                     // Only one type is offered, read from the config file. Item 0 always exists
                     // once it has been added, even when the key is empty.
                     ComboBoxType.Items.Add(strTemp);
@@ -72,7 +72,7 @@ namespace NewDSN
             if (Strings.Trim(TextBoxDSN.Text) != "" )
             {
                 strDSN = Strings.Trim(TextBoxDSN.Text);
-                strBasePath = myInanceINI.GetINI("WorkDir", "WorkDir", "", strINIFile);
+                strBasePath = myInstanceINI.GetINI("WorkDir", "WorkDir", "", strINIFile);
                 // Only a single folder name is taken, so the package stays inside WorkDir.
                 if (strDSN.Trim('.') == "" || strDSN.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || strDSN.Contains(@"\"))
                     Interaction.MsgBox("数据包名称无效！", MsgBoxStyle.Exclamation, "警告");
@@ -98,13 +98,13 @@ namespace NewDSN
                         }
 
                         // ID is cleared on every run, so a reused package loses any ID it had.
-                        myInanceINI.WriteINI("DSN", "ID", "", strNewINIFile);
-                        myInanceINI.WriteINI("DSN", "NAME", strDSN, strNewINIFile);
-                        myInanceINI.WriteINI("DSN", "CTIME", Conversions.ToString(DateAndTime.Now), strNewINIFile);
-                        myInanceINI.WriteINI("DSN", "STATE", "N", strNewINIFile);
+                        myInstanceINI.WriteINI("DSN", "ID", "", strNewINIFile);
+                        myInstanceINI.WriteINI("DSN", "NAME", strDSN, strNewINIFile);
+                        myInstanceINI.WriteINI("DSN", "CTIME", Conversions.ToString(DateAndTime.Now), strNewINIFile);
+                        myInstanceINI.WriteINI("DSN", "STATE", "N", strNewINIFile);
                         // The creator comes from Login.ini in the work directory, so it is empty
                         // if that file or key is missing.
-                        myInanceINI.WriteINI("DSN", "CREATOR", myInanceINI.GetINI("User", "User", "", strLoginINIFile), strNewINIFile);
+                        myInstanceINI.WriteINI("DSN", "CREATOR", myInstanceINI.GetINI("User", "User", "", strLoginINIFile), strNewINIFile);
                         
                         Interaction.MsgBox("完成！", MsgBoxStyle.Information, "信息");
                         Close();
